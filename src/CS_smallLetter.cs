@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class CS_smallLetter : MonoBehaviour {
+
+	Animator anim;
+	AudioSource audio1;
+	// Use this for initialization
+	void Start () {
+		anim = GetComponent<Animator>();
+		AudioSource[] sources = GetComponents<AudioSource>();
+		// Needs at least one AudioSource on this object, or indexing throws.
+		audio1 = sources[0];
+	}
+	void OnMouseEnter()
+	{
+		anim.SetTrigger("trigger_enter");
+		audio1.Play();
+	}
+	void OnMouseExit()
+	{
+		audio1.Stop();
+		anim.SetTrigger("trigger_exit");
+	}
+}
