@@ -9,11 +9,13 @@ public class MusicController : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Calls Play every frame while gMusicState is 0.
+	/// Pauses the music while gMusicState is 0 and lets it go on when it is 1 again.
 	/// </summary>
 	void Update () {
 		if (globalCS.gMusicState == 0) {
-			BGmusic.Play ();
+			BGmusic.Pause ();
+		} else {
+			BGmusic.UnPause ();
 		}
 	}
 }

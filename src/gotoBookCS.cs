@@ -90,9 +90,7 @@ public class gotoBookCS : MonoBehaviour {
 		if(s == "stickerLion(Clone)"){ globalCS.gStickId10 = 1; PlayerPrefs.SetInt("BFA2_stickId10", 1); }
 		if(s == "stickerMonkey(Clone)"){ globalCS.gStickId11 = 1; PlayerPrefs.SetInt("BFA2_stickId11", 1); }
 		if(s == "stickerPanda(Clone)"){ globalCS.gStickId12 = 1; PlayerPrefs.SetInt("BFA2_stickId12", 1); }
-		// This key name differs from the pattern of the others; whatever reads it must use the
-		// same key.
-		if(s == "stickerParrot(Clone)"){ globalCS.gStickId13 = 1; PlayerPrefs.SetInt("BATFPstickId13", 1); }
+		if(s == "stickerParrot(Clone)"){ globalCS.gStickId13 = 1; PlayerPrefs.SetInt("BFA2_stickId13", 1); }
 		if(s == "stickerPig(Clone)"){ globalCS.gStickId14 = 1; PlayerPrefs.SetInt("BFA2_stickId14", 1); }
 		if(s == "stickerRabbit(Clone)"){ globalCS.gStickId15 = 1; PlayerPrefs.SetInt("BFA2_stickId15", 1); }
 		if(s == "stickerRhino(Clone)"){ globalCS.gStickId16 = 1; PlayerPrefs.SetInt("BFA2_stickId16", 1); }
