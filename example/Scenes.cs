@@ -248,7 +248,7 @@ public static class Scenes
 		Cards cards = Make("Cards").AddComponent<Cards>();
 		cards.cardSprites = Sprites("card", 8);
 		GameObject audio = Make("Audio");
-		Sound(audio, "none");
+		audio.AddComponent<AudioSource>();
 		AudioController audioController = audio.AddComponent<AudioController>();
 		audioController.cardAllFound = new AudioClip("allFound");
 		audioController.cardFlip = new AudioClip("flip");

@@ -89,13 +89,12 @@ namespace UnityEngine
 	public class ParticleSystem : Component
 	{
 		public float duration = 1f;
-		public bool playOnAwake = true;
 		public bool enableEmission = true;
 		float playedAt = float.NegativeInfinity;
 
 		void Awake()
 		{
-			if (playOnAwake) Play(false);
+			Play(false);
 		}
 
 		public void Play(bool withChildren)

@@ -73,7 +73,6 @@ namespace UnityEngine
 		internal void AddRaw(Component c) { c.go = this; components.Add(c); }
 
 		public Transform transform { get { return (Transform)components[0]; } }
-		public bool activeSelf { get { return active; } }
 		public bool activeInHierarchy
 		{
 			get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
