@@ -255,7 +255,7 @@ public static class Scenes
 		audioController.cardMatch = new AudioClip("match");
 		audioController.cardTap = new AudioClip("tap");
 		audioController.cardWinner = new AudioClip("winner");
-		Grid grid = Make("Grid").AddComponent<Grid>();
+		Grid grid = Make("Grid", 0, 1).AddComponent<Grid>();
 		grid.cardPrefab = cardPrefab;
 		grid.cards = cards;
 		Game game = Make("Game").AddComponent<Game>();

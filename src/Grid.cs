@@ -58,8 +58,8 @@ public class Grid : MonoBehaviour {
 
 
         // Create the x and y position of the grid.
-        float x = transform.position.x - gridWidth * 0.5f;
-		float y = transform.position.y - gridHeight * 0.5f;
+        float x = - gridWidth * 0.5f;
+		float y = - gridHeight * 0.5f;
 		
 		// For the width.
 		for ( int i = 0; i < width; i++ ) {

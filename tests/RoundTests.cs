@@ -21,6 +21,9 @@ public class RoundTests
 	{
 		List<Card> cards = Deal();
 		Assert.All(cards.GroupBy(c => c.id), pair => Assert.Equal(2, pair.Count()));
+		string corners = Play.Do("look Card(Clone)#1\nlook Card(Clone)#16");
+		Assert.Contains("Card(Clone) (-1.8, -0.8, 0)", corners);
+		Assert.Contains("Card(Clone) (1.8, 2.8, 0)", corners);
 		string play = "";
 		foreach (IGrouping<int, Card> pair in cards.GroupBy(c => c.id))
 			play += Play.Do("click Card(Clone)#" + (cards.IndexOf(pair.First()) + 1) + "\nwait 0.6\nclick Card(Clone)#" + (cards.IndexOf(pair.Last()) + 1) + "\nwait 0.6");
