@@ -18,7 +18,7 @@ public class Game : MonoBehaviour {
     /// Stays true from an accepted click until that flip is handled, including the half-second
     /// mismatch wait, so only one card turns at a time.
     /// </summary>
-    private bool interruptCilck;
+    private bool interruptClick;
     private Card candidateCard;
 
 
@@ -54,8 +54,8 @@ public class Game : MonoBehaviour {
         internal void clickCard( Card card ) {
             // Ignores faded cards, cards that are face up or turning up, and any click while
             // another one is being handled.
-            if ( !card.hidden && !interruptCilck && !card.frontSide ) {
-                interruptCilck = true;
+            if ( !card.hidden && !interruptClick && !card.frontSide ) {
+                interruptClick = true;
 
                 audio.playTap();
 
@@ -105,7 +105,7 @@ public class Game : MonoBehaviour {
                 candidateCard = null;
             }
 
-            interruptCilck = false;
+            interruptClick = false;
             yield return null;
         }
 	

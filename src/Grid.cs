@@ -78,13 +78,13 @@ public class Grid : MonoBehaviour {
                 instance.parent = gameObject.transform;
 				
 				// Create the new x and y positions, based on the indexes for the width and height, including the spaces.
-				float a = x + cardPrefab.width * 0.5f + ( cardPrefab.width + spaces ) * i;
+				float cardX = x + cardPrefab.width * 0.5f + ( cardPrefab.width + spaces ) * i;
 				// With that example, column i is centred at x + 0.5 + 1.2i: 0.5, 1.7, 2.9 and 4.1
 				// from the left edge, which ends at 4.6.
-				float b = y + cardPrefab.height * 0.5f + ( cardPrefab.height + spaces ) * j;
+				float cardY = y + cardPrefab.height * 0.5f + ( cardPrefab.height + spaces ) * j;
 				
 				// Set the instance's position.
-				instance.position = new Vector2( a, b );
+				instance.position = new Vector2( cardX, cardY );
 				
 				// Add the instance to the card list.
 				cardList.Add( instance );
