@@ -48,7 +48,7 @@ public class CS_PlayAgain : MonoBehaviour {
 			// needs at least 25 entries.
 			stickerID = Random.Range(0,25);
 
-			GameObject sticker = Instantiate (stickers[stickerID], 
+			Instantiate (stickers[stickerID], 
 			new Vector3(stickerSP.transform.position.x, stickerSP.transform.position.y, transform.position.z), 
 			transform.rotation);
 			stickerIncrement = 2;
@@ -56,7 +56,7 @@ public class CS_PlayAgain : MonoBehaviour {
 		if(stickerIncrement == 2)
 		{
 			stickerID = Random.Range(0,25);
-			GameObject sticker = Instantiate (stickers[stickerID], 
+			Instantiate (stickers[stickerID], 
 			new Vector3(stickerSP.transform.position.x, stickerSP.transform.position.y, transform.position.z), 
 			transform.rotation);
 			stickerIncrement = 3;
@@ -64,7 +64,7 @@ public class CS_PlayAgain : MonoBehaviour {
 		if(stickerIncrement == 3)
 		{
 			stickerID = Random.Range(0,25);
-			GameObject sticker = Instantiate (stickers[stickerID], 
+			Instantiate (stickers[stickerID], 
 			new Vector3(stickerSP.transform.position.x, stickerSP.transform.position.y, transform.position.z), 
 			transform.rotation);
 			stickerIncrement = 4;

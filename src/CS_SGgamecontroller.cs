@@ -36,14 +36,14 @@ public class CS_SGgamecontroller : MonoBehaviour {
 		// Integer Random.Range excludes 3, so only group[0] to group[2] are picked; the array
 		// needs three entries.
 		int groupid = Random.Range(0,3);
-		GameObject indicator = Instantiate (group[groupid], 
+		Instantiate (group[groupid], 
 		new Vector3(groupSP.transform.position.x, groupSP.transform.position.y, transform.position.z), 
 		transform.rotation);
 	}
 	void EffectandSound()
 	{
 			audio1.Play();
-			GameObject effect1 = Instantiate (effect,
+			Instantiate (effect,
 			new Vector3(effectSP.transform.position.x, effectSP.transform.position.y, transform.position.z), 
 			transform.rotation);
 	}

@@ -37,7 +37,7 @@ public class CS_UI_VO_ABC : MonoBehaviour
 
 		AudioSource.PlayClipAtPoint(MainLetter[0],audioTF.transform.position,0.3f);
 		AudioSource.PlayClipAtPoint(MainLetter[CS_abcGlobals.gabcIndex],audioTF.transform.position,1f);
-		GameObject effectIns = Instantiate (effect, new Vector3 (audioTF.transform.position.x , audioTF.transform.position.y, this.transform.position.z), this.transform.rotation) as GameObject;
+		Instantiate (effect, new Vector3 (audioTF.transform.position.x , audioTF.transform.position.y, this.transform.position.z), this.transform.rotation);
 
 	}
 
@@ -54,7 +54,7 @@ public class CS_UI_VO_ABC : MonoBehaviour
 		}
 		AudioSource.PlayClipAtPoint(MainLetter[CS_abcGlobals.gabcIndex],audioTF.transform.position,1f);
 		AudioSource.PlayClipAtPoint(MainLetter[0],audioTF.transform.position,0.3f);
-		GameObject effectIns = Instantiate (effect, new Vector3 (audioTF.transform.position.x , audioTF.transform.position.y, this.transform.position.z), this.transform.rotation) as GameObject;
+		Instantiate (effect, new Vector3 (audioTF.transform.position.x , audioTF.transform.position.y, this.transform.position.z), this.transform.rotation);
 	}
 
 

@@ -37,7 +37,7 @@ public class CS_UI_VO_SHAPE : MonoBehaviour
 
 		AudioSource.PlayClipAtPoint(MainShape[0],audioTF.transform.position,0.3f);
 		AudioSource.PlayClipAtPoint(MainShape[CS_shapeGlobals.gshapeIndex],audioTF.transform.position,1f);
-		GameObject effectIns = Instantiate (effect, new Vector3 (audioTF.transform.position.x , audioTF.transform.position.y, this.transform.position.z), this.transform.rotation) as GameObject;
+		Instantiate (effect, new Vector3 (audioTF.transform.position.x , audioTF.transform.position.y, this.transform.position.z), this.transform.rotation);
 
 	}
 
@@ -54,7 +54,7 @@ public class CS_UI_VO_SHAPE : MonoBehaviour
 		}
 		AudioSource.PlayClipAtPoint(MainShape[0],audioTF.transform.position,0.3f);
 		AudioSource.PlayClipAtPoint(MainShape[CS_shapeGlobals.gshapeIndex],audioTF.transform.position,1f);
-		GameObject effectIns = Instantiate (effect, new Vector3 (audioTF.transform.position.x , audioTF.transform.position.y, this.transform.position.z), this.transform.rotation) as GameObject;
+		Instantiate (effect, new Vector3 (audioTF.transform.position.x , audioTF.transform.position.y, this.transform.position.z), this.transform.rotation);
 	}
 
 

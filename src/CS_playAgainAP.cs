@@ -37,19 +37,19 @@ public class CS_playAgainAP : MonoBehaviour {
 			// The int overload excludes the upper bound, giving 0 to 24, so stickers needs at
 			// least 25 entries.
 			stickerID = Random.Range(0, 25);
-			GameObject o = Instantiate(stickers[stickerID], new Vector3(stickerSP.transform.position.x, stickerSP.transform.position.y, transform.position.z), transform.rotation) as GameObject;
+			Instantiate(stickers[stickerID], new Vector3(stickerSP.transform.position.x, stickerSP.transform.position.y, transform.position.z), transform.rotation);
 			stickerIncrement = 2;
 		}
 		if(stickerIncrement == 2) 
 		{
 			stickerID = Random.Range(0, 25);
-			GameObject o = Instantiate(stickers[stickerID], new Vector3(stickerSP.transform.position.x, stickerSP.transform.position.y, transform.position.z), transform.rotation) as GameObject;
+			Instantiate(stickers[stickerID], new Vector3(stickerSP.transform.position.x, stickerSP.transform.position.y, transform.position.z), transform.rotation);
 			stickerIncrement = 3;
 		}
 		if(stickerIncrement == 3) 
 		{
 			stickerID = Random.Range(0, 25);
-			GameObject o = Instantiate(stickers[stickerID], new Vector3(stickerSP.transform.position.x, stickerSP.transform.position.y, transform.position.z), transform.rotation) as GameObject;
+			Instantiate(stickers[stickerID], new Vector3(stickerSP.transform.position.x, stickerSP.transform.position.y, transform.position.z), transform.rotation);
 			stickerIncrement = 4;
 		}
 	}

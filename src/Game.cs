@@ -42,7 +42,7 @@ public class Game : MonoBehaviour {
             foundIds.Clear();
             audio.playAllFound();
 
-        GameObject effectIns = Instantiate (effect, new Vector3 (effectSP.transform.position.x , effectSP.transform.position.y, this.transform.position.z), this.transform.rotation) as GameObject;
+        Instantiate (effect, new Vector3 (effectSP.transform.position.x , effectSP.transform.position.y, this.transform.position.z), this.transform.rotation);
 
 
 
@@ -116,15 +116,15 @@ public class Game : MonoBehaviour {
         	// 25 entries. The three draws are independent and can repeat.
         	stickerID1 = UnityEngine.Random.Range(0, 25);
 			
-			GameObject stickerSelect1 = Instantiate (stickers[stickerID1], new Vector3 (stickerSP.transform.position.x , stickerSP.transform.position.y, this.transform.position.z), this.transform.rotation) as GameObject;
+			Instantiate (stickers[stickerID1], new Vector3 (stickerSP.transform.position.x , stickerSP.transform.position.y, this.transform.position.z), this.transform.rotation);
 
 			stickerID2 = UnityEngine.Random.Range(0, 25);
 
-			GameObject stickerSelect2 = Instantiate (stickers[stickerID2], new Vector3 (stickerSP.transform.position.x , stickerSP.transform.position.y, this.transform.position.z), this.transform.rotation) as GameObject;
+			Instantiate (stickers[stickerID2], new Vector3 (stickerSP.transform.position.x , stickerSP.transform.position.y, this.transform.position.z), this.transform.rotation);
 
 			stickerID3 = UnityEngine.Random.Range(0, 25);
 
-			GameObject stickerSelect3 = Instantiate (stickers[stickerID3], new Vector3 (stickerSP.transform.position.x , stickerSP.transform.position.y, this.transform.position.z), this.transform.rotation) as GameObject;
+			Instantiate (stickers[stickerID3], new Vector3 (stickerSP.transform.position.x , stickerSP.transform.position.y, this.transform.position.z), this.transform.rotation);
 
 
             grid.clear();

@@ -70,7 +70,7 @@ public class gotoBookCS : MonoBehaviour {
 	}
 	void doEffect()
 	{
-		GameObject o = Instantiate (effect, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation) as GameObject;
+		Instantiate (effect, transform.position, transform.rotation);
 		
 	}
 	void checkId()
