@@ -18,158 +18,132 @@ public class CS_SetLetterGroupPos : MonoBehaviour {
 		if(CS_abcGlobals.gabcIndex == 1)
 		{
 			posX = 0; 
-			Vector3 tempVector = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
-			transform.localPosition = tempVector;
+			transform.localPosition = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
 		}
 		if(CS_abcGlobals.gabcIndex == 2)
 		{
 			posX = -15; 
-			Vector3 tempVector = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
-			transform.localPosition = tempVector;
+			transform.localPosition = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
 		}
 		if(CS_abcGlobals.gabcIndex == 3)
 		{
 			posX = -30; 
-			Vector3 tempVector = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
-			transform.localPosition = tempVector;
+			transform.localPosition = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
 		}
 		if(CS_abcGlobals.gabcIndex == 4)
 		{
 			posX = -45; 
-			Vector3 tempVector = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
-			transform.localPosition = tempVector;
+			transform.localPosition = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
 		}
 		if(CS_abcGlobals.gabcIndex == 5)
 		{
 			posX = -60; 
-			Vector3 tempVector = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
-			transform.localPosition = tempVector;
+			transform.localPosition = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
 		}
 		if(CS_abcGlobals.gabcIndex == 6)
 		{
 			posX = -75; 
-			Vector3 tempVector = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
-			transform.localPosition = tempVector;
+			transform.localPosition = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
 		}
 		if(CS_abcGlobals.gabcIndex == 7)
 		{
 			posX = -90; 
-			Vector3 tempVector = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
-			transform.localPosition = tempVector;
+			transform.localPosition = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
 		}
 		if(CS_abcGlobals.gabcIndex == 8)
 		{
 			posX = -105; 
-			Vector3 tempVector = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
-			transform.localPosition = tempVector;
+			transform.localPosition = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
 		}
 		if(CS_abcGlobals.gabcIndex == 9)
 		{
 			posX = -120; 
-			Vector3 tempVector = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
-			transform.localPosition = tempVector;
+			transform.localPosition = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
 		}
 		if(CS_abcGlobals.gabcIndex == 10)
 		{
 			posX = -135; 
-			Vector3 tempVector = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
-			transform.localPosition = tempVector;
+			transform.localPosition = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
 		}
 		if(CS_abcGlobals.gabcIndex == 11)
 		{
 			posX = -150; 
-			Vector3 tempVector = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
-			transform.localPosition = tempVector;
+			transform.localPosition = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
 		}
 		if(CS_abcGlobals.gabcIndex == 12)
 		{
 			posX = -165; 
-			Vector3 tempVector = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
-			transform.localPosition = tempVector;
+			transform.localPosition = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
 		}
 		if(CS_abcGlobals.gabcIndex == 13)
 		{
 			posX = -180; 
-			Vector3 tempVector = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
-			transform.localPosition = tempVector;
+			transform.localPosition = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
 		}
 		if(CS_abcGlobals.gabcIndex == 14)
 		{
 			posX = -195; 
-			Vector3 tempVector = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
-			transform.localPosition = tempVector;
+			transform.localPosition = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
 		}
 		if(CS_abcGlobals.gabcIndex == 15)
 		{
 			posX = -210; 
-			Vector3 tempVector = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
-			transform.localPosition = tempVector;
+			transform.localPosition = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
 		}
 		if(CS_abcGlobals.gabcIndex == 16)
 		{
 			posX = -225; 
-			Vector3 tempVector = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
-			transform.localPosition = tempVector;
+			transform.localPosition = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
 		}
 		if(CS_abcGlobals.gabcIndex == 17)
 		{
 			posX = -240; 
-			Vector3 tempVector = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
-			transform.localPosition = tempVector;
+			transform.localPosition = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
 		}
 		if(CS_abcGlobals.gabcIndex == 18)
 		{
 			posX = -255; 
-			Vector3 tempVector = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
-			transform.localPosition = tempVector;
+			transform.localPosition = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
 		}
 		if(CS_abcGlobals.gabcIndex == 19)
 		{
 			posX = -270; 
-			Vector3 tempVector = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
-			transform.localPosition = tempVector;
+			transform.localPosition = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
 		}
 		if(CS_abcGlobals.gabcIndex == 20)
 		{
 			posX = -285; 
-			Vector3 tempVector = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
-			transform.localPosition = tempVector;
+			transform.localPosition = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
 		}
 		if(CS_abcGlobals.gabcIndex == 21)
 		{
 			posX = -300; 
-			Vector3 tempVector = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
-			transform.localPosition = tempVector;
+			transform.localPosition = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
 		}
 		if(CS_abcGlobals.gabcIndex == 22)
 		{
 			posX = -315; 
-			Vector3 tempVector = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
-			transform.localPosition = tempVector;
+			transform.localPosition = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
 		}
 		if(CS_abcGlobals.gabcIndex == 23)
 		{
 			posX = -330; 
-			Vector3 tempVector = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
-			transform.localPosition = tempVector;
+			transform.localPosition = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
 		}
 		if(CS_abcGlobals.gabcIndex == 24)
 		{
 			posX = -345; 
-			Vector3 tempVector = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
-			transform.localPosition = tempVector;
+			transform.localPosition = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
 		}
 		if(CS_abcGlobals.gabcIndex == 25)
 		{
 			posX = -360; 
-			Vector3 tempVector = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
-			transform.localPosition = tempVector;
+			transform.localPosition = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
 		}
 		if(CS_abcGlobals.gabcIndex == 26)
 		{
 			posX = -375; 
-			Vector3 tempVector = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
-			transform.localPosition = tempVector;
+			transform.localPosition = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
 		}
 
 	}

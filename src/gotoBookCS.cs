@@ -76,32 +76,31 @@ public class gotoBookCS : MonoBehaviour {
 	void checkId()
 	{
 		// The sticker is matched by its clone name, so renaming a prefab drops it from saving.
-		string s = name;
 		// Each match sets both the in-memory flag and the saved PlayerPrefs key to 1.
-		if(s == "stickerCat(Clone)"){ globalCS.gStickId1 = 1 ; PlayerPrefs.SetInt("BFA2_stickId1", 1); }
-		if(s == "stickerDinosaur(Clone)"){ globalCS.gStickId2 = 1; PlayerPrefs.SetInt("BFA2_stickId2", 1); }
-		if(s == "stickerDog(Clone)"){ globalCS.gStickId3 = 1; PlayerPrefs.SetInt("BFA2_stickId3", 1); }
-		if(s == "stickerElephant(Clone)"){ globalCS.gStickId4 = 1; PlayerPrefs.SetInt("BFA2_stickId4", 1); }
-		if(s == "stickerFish(Clone)"){ globalCS.gStickId5 = 1; PlayerPrefs.SetInt("BFA2_stickId5", 1); }
-		if(s == "stickerFrog(Clone)"){ globalCS.gStickId6 = 1; PlayerPrefs.SetInt("BFA2_stickId6", 1); }
-		if(s == "stickerGiraffe(Clone)"){ globalCS.gStickId7 = 1; PlayerPrefs.SetInt("BFA2_stickId7", 1); }
-		if(s == "stickerHippo(Clone)"){ globalCS.gStickId8 = 1; PlayerPrefs.SetInt("BFA2_stickId8", 1); }
-		if(s == "stickerKoalaBear(Clone)"){ globalCS.gStickId9 = 1; PlayerPrefs.SetInt("BFA2_stickId9", 1); }
-		if(s == "stickerLion(Clone)"){ globalCS.gStickId10 = 1; PlayerPrefs.SetInt("BFA2_stickId10", 1); }
-		if(s == "stickerMonkey(Clone)"){ globalCS.gStickId11 = 1; PlayerPrefs.SetInt("BFA2_stickId11", 1); }
-		if(s == "stickerPanda(Clone)"){ globalCS.gStickId12 = 1; PlayerPrefs.SetInt("BFA2_stickId12", 1); }
-		if(s == "stickerParrot(Clone)"){ globalCS.gStickId13 = 1; PlayerPrefs.SetInt("BFA2_stickId13", 1); }
-		if(s == "stickerPig(Clone)"){ globalCS.gStickId14 = 1; PlayerPrefs.SetInt("BFA2_stickId14", 1); }
-		if(s == "stickerRabbit(Clone)"){ globalCS.gStickId15 = 1; PlayerPrefs.SetInt("BFA2_stickId15", 1); }
-		if(s == "stickerRhino(Clone)"){ globalCS.gStickId16 = 1; PlayerPrefs.SetInt("BFA2_stickId16", 1); }
-		if(s == "stickerSantaClaus(Clone)"){ globalCS.gStickId17 = 1; PlayerPrefs.SetInt("BFA2_stickId17", 1); }
-		if(s == "stickerSheep(Clone)"){ globalCS.gStickId18 = 1; PlayerPrefs.SetInt("BFA2_stickId18", 1); }
-		if(s == "stickerSnake(Clone)"){ globalCS.gStickId19 = 1; PlayerPrefs.SetInt("BFA2_stickId19", 1); }
-		if(s == "stickerStarfish(Clone)"){ globalCS.gStickId20 = 1; PlayerPrefs.SetInt("BFA2_stickId20", 1); }
-		if(s == "stickerTurtle(Clone)"){ globalCS.gStickId21 = 1; PlayerPrefs.SetInt("BFA2_stickId21", 1); }
-		if(s == "stickerWhale(Clone)"){ globalCS.gStickId22 = 1; PlayerPrefs.SetInt("BFA2_stickId22", 1); }
-		if(s == "stickerWitch(Clone)"){ globalCS.gStickId23 = 1; PlayerPrefs.SetInt("BFA2_stickId23", 1); }
-		if(s == "stickerZebra(Clone)"){ globalCS.gStickId24 = 1; PlayerPrefs.SetInt("BFA2_stickId24", 1); }
-		if(s == "stickerRobot(Clone)"){ globalCS.gStickId25 = 1; PlayerPrefs.SetInt("BFA2_stickId25", 1); }
+		if(name == "stickerCat(Clone)"){ globalCS.gStickId1 = 1 ; PlayerPrefs.SetInt("BFA2_stickId1", 1); }
+		if(name == "stickerDinosaur(Clone)"){ globalCS.gStickId2 = 1; PlayerPrefs.SetInt("BFA2_stickId2", 1); }
+		if(name == "stickerDog(Clone)"){ globalCS.gStickId3 = 1; PlayerPrefs.SetInt("BFA2_stickId3", 1); }
+		if(name == "stickerElephant(Clone)"){ globalCS.gStickId4 = 1; PlayerPrefs.SetInt("BFA2_stickId4", 1); }
+		if(name == "stickerFish(Clone)"){ globalCS.gStickId5 = 1; PlayerPrefs.SetInt("BFA2_stickId5", 1); }
+		if(name == "stickerFrog(Clone)"){ globalCS.gStickId6 = 1; PlayerPrefs.SetInt("BFA2_stickId6", 1); }
+		if(name == "stickerGiraffe(Clone)"){ globalCS.gStickId7 = 1; PlayerPrefs.SetInt("BFA2_stickId7", 1); }
+		if(name == "stickerHippo(Clone)"){ globalCS.gStickId8 = 1; PlayerPrefs.SetInt("BFA2_stickId8", 1); }
+		if(name == "stickerKoalaBear(Clone)"){ globalCS.gStickId9 = 1; PlayerPrefs.SetInt("BFA2_stickId9", 1); }
+		if(name == "stickerLion(Clone)"){ globalCS.gStickId10 = 1; PlayerPrefs.SetInt("BFA2_stickId10", 1); }
+		if(name == "stickerMonkey(Clone)"){ globalCS.gStickId11 = 1; PlayerPrefs.SetInt("BFA2_stickId11", 1); }
+		if(name == "stickerPanda(Clone)"){ globalCS.gStickId12 = 1; PlayerPrefs.SetInt("BFA2_stickId12", 1); }
+		if(name == "stickerParrot(Clone)"){ globalCS.gStickId13 = 1; PlayerPrefs.SetInt("BFA2_stickId13", 1); }
+		if(name == "stickerPig(Clone)"){ globalCS.gStickId14 = 1; PlayerPrefs.SetInt("BFA2_stickId14", 1); }
+		if(name == "stickerRabbit(Clone)"){ globalCS.gStickId15 = 1; PlayerPrefs.SetInt("BFA2_stickId15", 1); }
+		if(name == "stickerRhino(Clone)"){ globalCS.gStickId16 = 1; PlayerPrefs.SetInt("BFA2_stickId16", 1); }
+		if(name == "stickerSantaClaus(Clone)"){ globalCS.gStickId17 = 1; PlayerPrefs.SetInt("BFA2_stickId17", 1); }
+		if(name == "stickerSheep(Clone)"){ globalCS.gStickId18 = 1; PlayerPrefs.SetInt("BFA2_stickId18", 1); }
+		if(name == "stickerSnake(Clone)"){ globalCS.gStickId19 = 1; PlayerPrefs.SetInt("BFA2_stickId19", 1); }
+		if(name == "stickerStarfish(Clone)"){ globalCS.gStickId20 = 1; PlayerPrefs.SetInt("BFA2_stickId20", 1); }
+		if(name == "stickerTurtle(Clone)"){ globalCS.gStickId21 = 1; PlayerPrefs.SetInt("BFA2_stickId21", 1); }
+		if(name == "stickerWhale(Clone)"){ globalCS.gStickId22 = 1; PlayerPrefs.SetInt("BFA2_stickId22", 1); }
+		if(name == "stickerWitch(Clone)"){ globalCS.gStickId23 = 1; PlayerPrefs.SetInt("BFA2_stickId23", 1); }
+		if(name == "stickerZebra(Clone)"){ globalCS.gStickId24 = 1; PlayerPrefs.SetInt("BFA2_stickId24", 1); }
+		if(name == "stickerRobot(Clone)"){ globalCS.gStickId25 = 1; PlayerPrefs.SetInt("BFA2_stickId25", 1); }
 	}
 }
