@@ -104,8 +104,8 @@ public static class Scenes
 		Make("floor", 0, -5).tag = "floor";
 		spawn = Make("stickerSpawn", 3, -3).transform;
 		GameObject effect = Effect();
-		GameObject[] stickers = new GameObject[25];
-		for (int i = 0; i < 25; i++) {
+		GameObject[] stickers = new GameObject[stickerNames.Length];
+		for (int i = 0; i < stickers.Length; i++) {
 			GameObject sticker = Make("sticker" + stickerNames[i]);
 			sticker.AddComponent<SpriteRenderer>().sprite = new Sprite(sticker.name);
 			sticker.AddComponent<Rigidbody2D>();
@@ -126,7 +126,7 @@ public static class Scenes
 		GameObject book = Animated(Make("stickerBook", 0, 0), "show", "hide");
 		book.AddComponent<StickerBehaviourCS>();
 		Animated(Make("closeBook", 6, 4)).AddComponent<RetractButtonHideCS>();
-		for (int i = 1; i <= 25; i++) {
+		for (int i = 1; i <= stickerNames.Length; i++) {
 			GameObject sticker = Make("sticker" + i, i % 5 * 2 - 4, 2 - i / 5, book);
 			sticker.AddComponent<SpriteRenderer>().sprite = new Sprite("sticker" + stickerNames[i - 1]);
 			Script(sticker, "enableSticker" + i + "CS");
@@ -181,7 +181,7 @@ public static class Scenes
 		voice.MainLetter = Lesson(voice.nextABCbutton, voice.previousABCbutton, letters);
 		GameObject group = Make("letterGroup");
 		group.AddComponent<CS_SetLetterGroupPos>();
-		for (int i = 0; i < 26; i++) {
+		for (int i = 0; i < letters.Length; i++) {
 			GameObject letter = Animated(Make(letters[i], 15 * i, 1, group), letters[i]);
 			letter.AddComponent<Text>().text = letters[i];
 			letter.AddComponent<CS_HighlightLetter>();
@@ -226,7 +226,7 @@ public static class Scenes
 		voice.MainShape = Lesson(voice.nextshapebutton, voice.previousshapebutton, shapes);
 		GameObject group = Make("shapeGroup");
 		group.AddComponent<CS_setShapeGroupPos>();
-		for (int i = 0; i < 9; i++) Script(Animated(Make(shapes[i], 15 * i, 0, group)), scripts[i]);
+		for (int i = 0; i < shapes.Length; i++) Script(Animated(Make(shapes[i], 15 * i, 0, group)), scripts[i]);
 		Animated(Make("image", -4, -3), "image").AddComponent<CS_image1>();
 		Animated(Make("text", 4, -3), "word").AddComponent<CS_text1>();
 	}
