@@ -76,8 +76,8 @@ public class CS_PlayAgain : MonoBehaviour {
 	}
 
 		/// <summary>
-		/// Status 5 lets the holders fall; stickerIncrement is not reset here, so a later round
-		/// spawns no new stickers.
+		/// Status 5 lets the holders fall; stickerIncrement is not reset here, since the next round's
+		/// spawnSticker sets it to 1 again.
 		/// </summary>
 		void OnMouseDown()
 	{

@@ -67,7 +67,8 @@ public class CS_playAgainAP : MonoBehaviour {
 		pCondition = 0;
 
 		CS_APglobals.gAPpieceCount = 0;
-		// stickerIncrement is not reset here, so a later round spawns no new stickers.
+		// stickerIncrement is not reset here, since the next round's spawnSticker sets it to 1
+		// again.
 		CS_APglobals.gAPstatus = 5;
 	}
 }
